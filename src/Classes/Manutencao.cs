@@ -4,7 +4,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 
-using Kcms.Class;
+using Draberix.Class;
 
 namespace KDS.Classes
 {
