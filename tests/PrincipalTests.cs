@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using KDS.Classes;
+using Xunit;
+
+namespace KDS.Tests
+{
+    public class PrincipalTests
+    {
+        private readonly frmPrincipal principal;
+
+        public PrincipalTests()
+        {
+            Banco.Preparar();
+            Banco.InserirSetor(1, "COZINHA", 15);
+            Banco.InserirSetor(2, "BAR", 15);
+            principal = new frmPrincipal();
+        }
+
+        private static void Parametros(string linhas, bool quebrarPedidos)
+        {
+            usrConfigGeral geral = new usrConfigGeral();
+            geral.MonitorID = "1";
+            geral.Manutencao = "30";
+            geral.Linhas = linhas;
+            geral.Decimais = "2";
+            geral.Intervalo = "30";
+            geral.Alerta = "15";
+            geral.HrMovimento = "00:00";
+            geral.PermFracionarPedido = quebrarPedidos;
+            string msg;
+            Assert.True(Config.salvar(geral, null, null, false, out msg), msg);
+        }
+
+        /// <summary>
+        /// Orders A to D with 2, 3, 1 and 4 items, sent in that order.
+        /// </summary>
+        private static void QuatroPedidos()
+        {
+            int[] itens = { 2, 3, 1, 4 };
+            for (int p = 0; p < itens.Length; p++)
+            {
+                int capa = Banco.InserirPedido(((char)('A' + p)).ToString(), DateTime.Now.AddMinutes(p - 10));
+                for (int i = 0; i < itens[p]; i++)
+                    Banco.InserirItem(capa, "ITEM " + i);
+            }
+        }
+
+        private usrAgrupado Carregar(int pagina)
+        {
+            Variaveis.ListaSetores = new Pedido().ListarStores();
+            usrAgrupado agrupado = new usrAgrupado(principal);
+            agrupado.tamanho = 2;
+            agrupado.widthPedido = Variaveis.larguraPedido;
+            agrupado.altura = 700;
+            agrupado.tabelaItensWidth = 2 * Variaveis.larguraPedido + 23;
+            agrupado.paginaSolicitada = pagina;
+            agrupado.paginaCorrente = pagina;
+            Assert.True(agrupado.CarregarPedido(true));
+            return agrupado;
+        }
+
+        private static List<usrPedido> Cartoes(usrAgrupado agrupado)
+        {
+            return agrupado.Controls[0].Controls.Cast<usrPedido>().ToList();
+        }
+
+        private static int Itens(usrPedido cartao)
+        {
+            return cartao.pnlLinha.Controls[0].Controls.Count;
+        }
+
+        private string Texto(string nome)
+        {
+            return principal.Controls.Find(nome, true).Single().Text;
+        }
+
+        [Fact]
+        public void PedidoQueNaoCabeNaColunaComecaAProxima()
+        {
+            Parametros("5", false);
+            QuatroPedidos();
+
+            List<usrPedido> pagina1 = Cartoes(Carregar(1));
+            Assert.Equal(new[] { "A", "B" }, pagina1.Select(c => c.pedido));
+            Assert.True(pagina1[1].Left >= pagina1[0].Right);
+            Assert.Equal(Variaveis.larguraPedido, pagina1[0].Width);
+            Assert.Equal("1 / 2", Texto("lblPageNum"));
+
+            usrAgrupado ultima = Carregar(9);
+            Assert.Equal(2, ultima.pagina);
+            Assert.Equal(new[] { "C", "D" }, Cartoes(ultima).Select(c => c.pedido));
+            Assert.Equal(new[] { 1, 4 }, Cartoes(ultima).Select(Itens));
+            Assert.Equal("2 / 2", Texto("lblPageNum"));
+        }
+
+        [Fact]
+        public void QuebrarPedidosContinuaOPedidoNaProximaColuna()
+        {
+            Parametros("5", true);
+            QuatroPedidos();
+
+            usrAgrupado agrupado = Carregar(1);
+            List<usrPedido> cartoes = Cartoes(agrupado);
+            Assert.Equal(new[] { "A", "B", "B", "C" }, cartoes.Select(c => c.pedido));
+            Assert.Equal(new[] { 2, 1, 2, 1 }, cartoes.Select(Itens));
+            Assert.Equal(cartoes[0].Left, cartoes[1].Left);
+            Assert.True(cartoes[2].Left >= cartoes[1].Right);
+            Assert.True(cartoes[2].Top <= cartoes[1].Top);
+            Assert.Equal(2, agrupado.pagina);
+        }
+
+        [Fact]
+        public void PedidosLiberadosMostraSoOsLiberados()
+        {
+            Parametros("20", false);
+            int liberado = Banco.InserirPedido("10", DateTime.Now.AddMinutes(-5));
+            Banco.InserirItem(liberado, "PIZZA");
+            Banco.Executar("UPDATE KDS_ITEM SET DATAHORA_FINALIZADO = @p0", DateTime.Now);
+            Banco.Executar("UPDATE KDS_CAPA SET DATAHORA_FINALIZADO = @p0", DateTime.Now);
+            Banco.InserirItem(Banco.InserirPedido("11", DateTime.Now), "SUCO");
+
+            Variaveis.liberados = true;
+            usrPedido cartao = Assert.Single(Cartoes(Carregar(1)));
+            Assert.Equal("10", cartao.pedido);
+            Assert.StartsWith("Liberado às ", cartao.lblAtualizado.Text);
+
+            Variaveis.liberados = false;
+            Assert.Equal("11", Assert.Single(Cartoes(Carregar(1))).pedido);
+        }
+
+        [Fact]
+        public void ResumoSomaOsItensFiltraPorSetorEOrdena()
+        {
+            int a = Banco.InserirPedido("1", DateTime.Now);
+            Banco.InserirItem(a, "X-BURGUER", 2, 1);
+            Banco.InserirItem(a, "SUCO", 1, 2);
+            Banco.InserirItem(a, "AGUA", 2, 2);
+            Banco.InserirItem(Banco.InserirPedido("2", DateTime.Now), "X-BURGUER", 1, 1);
+
+            DataTable resumo = new Pedido().ListarResumo(1, false);
+            typeof(frmPrincipal).GetField("dtbResumo", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(principal, resumo);
+            typeof(frmPrincipal).GetMethod("CarregaComboSetor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(principal, null);
+            principal.Resumo();
+            Assert.Equal(new[] { "X-BURGUER", "AGUA", "SUCO" }, Descricoes());
+            Assert.Equal(3m, resumo.Rows[0]["QUANTIDADE"]);
+
+            ComboBox setor = (ComboBox)principal.Controls.Find("cbSetor", true).Single();
+            setor.SelectedValue = 2;
+            Assert.Equal(new[] { "AGUA", "SUCO" }, Descricoes());
+
+            Dialogos.Clicar(principal, "lblSortQtde");
+            Assert.Equal(new[] { "SUCO", "AGUA" }, Descricoes());
+            Dialogos.Clicar(principal, "lblSortQtde");
+            Assert.Equal(new[] { "AGUA", "SUCO" }, Descricoes());
+            Dialogos.Clicar(principal, "lblSortDescricao");
+            Assert.Equal(new[] { "AGUA", "SUCO" }, Descricoes());
+            Dialogos.Clicar(principal, "lblSortDescricao");
+            Assert.Equal(new[] { "SUCO", "AGUA" }, Descricoes());
+        }
+
+        private List<string> Descricoes()
+        {
+            return principal.Controls.Find("tbltemPedido", true).Single().Controls.Cast<Control>()
+                            .Where(c => c.Name.StartsWith("lblDesc")).Select(c => c.Text).ToList();
+        }
+    }
+}
