@@ -6,6 +6,10 @@ namespace KDS
 
         protected override void Dispose(bool disposing)
         {
+            // Under Mono, a dialog disposed inside its own modal loop keeps ShowDialog from returning,
+            // so it is disposed once the loop has ended.
+            if (disposing && Modal)
+                return;
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -3,6 +3,10 @@ namespace KDS {
 		private System.ComponentModel.IContainer components = null;
 
 		protected override void Dispose(bool disposing) {
+			// Under Mono, a dialog disposed inside its own modal loop keeps ShowDialog from returning,
+			// so it is disposed once the loop has ended.
+			if (disposing && Modal)
+				return;
 			if (disposing && (components != null)) {
 				components.Dispose();
 			}

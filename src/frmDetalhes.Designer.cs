@@ -13,6 +13,10 @@ namespace KDS
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            // Under Mono, a dialog disposed inside its own modal loop keeps ShowDialog from returning,
+            // so it is disposed once the loop has ended.
+            if (disposing && Modal)
+                return;
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -73,6 +73,7 @@ namespace KDS
                 return;
             }
             this.ShowDialog();
+            this.Dispose();
         }
 
         #region Métodos adicionais

@@ -134,6 +134,7 @@ namespace KDS.Tests
     {
         private readonly Queue<Action<Form>> passos;
         private readonly HashSet<Form> vistos = new HashSet<Form>();
+        private Exception erro;
         public readonly List<string> Mensagens = new List<string>();
 
         public static readonly Action<Form> Ok = f => f.DialogResult = DialogResult.OK;
@@ -165,6 +166,8 @@ namespace KDS.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+            if (dialogos.erro != null)
+                throw new Exception("Passo falhou; mensagens: " + string.Join(" | ", dialogos.Mensagens), dialogos.erro);
             Assert.True(dialogos.passos.Count == 0, "Janelas esperadas que não abriram: " + dialogos.passos.Count);
             return dialogos;
         }
@@ -180,8 +183,19 @@ namespace KDS.Tests
                 Mensagens.Add((string)texto.GetValue(janela));
             Action<Form> passo = passos.Count > 0 ? passos.Dequeue() : f => { Mensagens.Add("Janela sem resposta: " + f.Text); f.DialogResult = DialogResult.Cancel; };
             // Run from the message loop, not from this tick, so the windows that the step opens are
-            // answered too.
-            janela.BeginInvoke(passo, janela);
+            // answered too. A step that fails closes its window, so the test fails instead of waiting.
+            janela.BeginInvoke((Action)(() =>
+            {
+                try
+                {
+                    passo(janela);
+                }
+                catch (Exception e)
+                {
+                    erro = erro ?? e;
+                    janela.DialogResult = DialogResult.Cancel;
+                }
+            }));
         }
 
         /// <summary>
