@@ -43,7 +43,7 @@ namespace KDS {
 			this.tablePrincipal.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 10F));
 			this.tablePrincipal.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
 			this.tablePrincipal.Controls.Add(this.panelRight, 2, 1);
-			this.tablePrincipal.Controls.Add(this.panelLeft, 0, 0);
+			this.tablePrincipal.Controls.Add(this.panelLeft, 0, 1);
 			this.tablePrincipal.Controls.Add(this.panelTop, 0, 0);
 			this.tablePrincipal.Controls.Add(this.tableSuperior, 1, 1);
 			this.tablePrincipal.Controls.Add(this.tableBotoes, 1, 3);
