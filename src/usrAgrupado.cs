@@ -34,6 +34,10 @@ namespace KDS
         public int pagina;
 
         private frmPrincipal frmPrincipal = null;
+        /// <summary>
+        /// The cards of the page shown, column by column.
+        /// </summary>
+        private List<List<usrPedido>> colunasExibidas = new List<List<usrPedido>>();
 
         /// <summary>
         /// One card of an order in a column: its header row and the item rows it shows.
@@ -77,9 +81,7 @@ namespace KDS
             this.pagina = Math.Max(1, paginas.Count);
             int paginaExibida = Math.Max(1, Math.Min(paginaSolicitada, this.pagina));
 
-            FlowLayoutPanel pnlPedidos = new FlowLayoutPanel();
-            pnlPedidos.FlowDirection = FlowDirection.TopDown;
-            pnlPedidos.WrapContents = true;
+            Panel pnlPedidos = new Panel();
             pnlPedidos.Margin = new Padding(0);
             pnlPedidos.Size = new Size(tabelaItensWidth, altura);
             pnlPedidos.SuspendLayout();
@@ -89,18 +91,18 @@ namespace KDS
             {
                 foreach (List<Cartao> coluna in paginas[paginaExibida - 1])
                 {
-                    usrPedido ultimo = null;
+                    List<usrPedido> cards = new List<usrPedido>();
                     foreach (Cartao cartao in coluna)
                     {
-                        ultimo = MontarCartao(cartao, index++);
-                        pnlPedidos.Controls.Add(ultimo);
+                        usrPedido card = MontarCartao(cartao, index++);
+                        pnlPedidos.Controls.Add(card);
+                        cards.Add(card);
                     }
-                    // The last card of a column breaks the flow, so the next card starts a new
-                    // column.
-                    if (ultimo != null)
-                        pnlPedidos.SetFlowBreak(ultimo, true);
+                    colunasExibidas.Add(cards);
                 }
             }
+            // The cards grow as their contents are laid out, so each layout stacks them again.
+            pnlPedidos.Layout += (s, e) => Empilhar();
             pnlPedidos.ResumeLayout();
 
             this.Size = pnlPedidos.Size;
@@ -167,6 +169,24 @@ namespace KDS
             for (int i = 0; i < colunas.Count; i += colunasPagina)
                 paginas.Add(colunas.GetRange(i, Math.Min(colunasPagina, colunas.Count - i)));
             return paginas;
+        }
+
+        /// <summary>
+        /// Each column widthPedido from the previous one, each card below the one before it.
+        /// </summary>
+        private void Empilhar()
+        {
+            int x = 0;
+            foreach (List<usrPedido> coluna in colunasExibidas)
+            {
+                int y = 0;
+                foreach (usrPedido card in coluna)
+                {
+                    card.Location = new Point(x, y);
+                    y += card.Height + card.Margin.Bottom;
+                }
+                x += Convert.ToInt32(widthPedido);
+            }
         }
 
         private usrPedido MontarCartao(Cartao cartao, int index)

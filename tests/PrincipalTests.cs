@@ -61,6 +61,8 @@ namespace KDS.Tests
             agrupado.paginaSolicitada = pagina;
             agrupado.paginaCorrente = pagina;
             Assert.True(agrupado.CarregarPedido(true));
+            // Laid out as on the screen.
+            agrupado.CreateControl();
             return agrupado;
         }
 
@@ -109,6 +111,7 @@ namespace KDS.Tests
             Assert.Equal(new[] { "A", "B", "B", "C" }, cartoes.Select(c => c.pedido));
             Assert.Equal(new[] { 2, 1, 2, 1 }, cartoes.Select(Itens));
             Assert.Equal(cartoes[0].Left, cartoes[1].Left);
+            Assert.True(cartoes[1].Top >= cartoes[0].Bottom);
             Assert.True(cartoes[2].Left >= cartoes[1].Right);
             Assert.True(cartoes[2].Top <= cartoes[1].Top);
             Assert.Equal(2, agrupado.pagina);
@@ -147,7 +150,7 @@ namespace KDS.Tests
             typeof(frmPrincipal).GetMethod("CarregaComboSetor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(principal, null);
             principal.Resumo();
             Assert.Equal(new[] { "X-BURGUER", "AGUA", "SUCO" }, Descricoes());
-            Assert.Equal(3m, resumo.Rows[0]["QUANTIDADE"]);
+            Assert.Equal(new[] { "3 UN", "2 UN", "1 UN" }, Quantidades());
 
             ComboBox setor = (ComboBox)principal.Controls.Find("cbSetor", true).Single();
             setor.SelectedValue = 2;
@@ -167,6 +170,13 @@ namespace KDS.Tests
         {
             return principal.Controls.Find("tbltemPedido", true).Single().Controls.Cast<Control>()
                             .Where(c => c.Name.StartsWith("lblDesc")).Select(c => c.Text).ToList();
+        }
+
+        private List<string> Quantidades()
+        {
+            TableLayoutPanel resumo = (TableLayoutPanel)principal.Controls.Find("tbltemPedido", true).Single();
+            return resumo.Controls.Cast<Control>().Where(c => c.Name.StartsWith("lblDesc"))
+                         .Select(c => resumo.GetControlFromPosition(0, resumo.GetRow(c)).Text).ToList();
         }
     }
 }
