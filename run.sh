@@ -8,7 +8,11 @@ dotnet build src/KDS.csproj -nologo -v q
 stubs/SqlServer/start
 export LANG=pt_BR.UTF-8 MONO_IOMAP=all
 cd src/bin/Debug/net48
+# Mono names a process after its runtime's binary: a copy of the runtime named KDS lets
+# Program.AnotherInstanceExists tell the copies of KDS apart by name, as on Windows.
+mono=$(readlink -f "$(command -v mono)")
+[ KDS -nt "$mono" ] || cp "$mono" KDS
 if [ -n "${DISPLAY:-}" ]; then
-  exec mono KDS.exe "$@"
+  exec ./KDS KDS.exe "$@"
 fi
-exec xvfb-run -a -s "-screen 0 1280x800x24" mono KDS.exe "$@"
+exec xvfb-run -a -s "-screen 0 1280x800x24" ./KDS KDS.exe "$@"

@@ -60,6 +60,7 @@ namespace KDS
                 Color corFundo = Variaveis.liberados ? Cores.c_lib_esc : Cores.AbertoDark;
                 this.BackColor = this.tblCabecalho.BackColor = this.btnFechar.BackColor = corFundo;
                 this.pnlOperacoes.BackColor = Variaveis.liberados ? Cores.c_lib_pnl : Cores.AbertoPanel;
+                this.AgrupadorItens.Font = new Font(Variaveis.nomeFonte, Variaveis.tamFonte);
 
                 if (painel == "R")
                     MontarResumo();
