@@ -20,7 +20,7 @@ namespace KDS.Tests
     public static class Banco
     {
         public const string Servidor = "127.0.0.1";
-        public const string Nome = "kds";
+        public const string Nome = "kds_testes";
         public const string Usuario = "kds";
         public const string Senha = "kds";
 
