@@ -30,23 +30,9 @@ namespace KDS.Tests
         /// </summary>
         public static void Preparar()
         {
-            usrConfigBanco banco = new usrConfigBanco();
-            banco.idMonitor = "1";
-            banco.Endereco = Servidor;
-            banco.Banco = Nome;
-            banco.Usuario = Usuario;
-            banco.Senha = Senha;
-            banco.Tipo = "SqlServer";
             string msg;
-            Assert.True(Config.salvar(null, banco, null, false, out msg), msg);
-            usrConfigGeral geral = new usrConfigGeral();
-            geral.MonitorID = "1";
-            geral.Manutencao = "30";
-            geral.Linhas = "20";
-            geral.Decimais = "2";
-            geral.Intervalo = "30";
-            geral.Alerta = "15";
-            geral.HrMovimento = "00:00";
+            Assert.True(Config.salvar(null, TelaBanco(), null, false, out msg), msg);
+            usrConfigGeral geral = Geral();
             usrConfigImpressao impressao = new usrConfigImpressao();
             impressao.LinhasAvanco = "2";
             impressao.Estilo = "PC";
@@ -57,6 +43,37 @@ namespace KDS.Tests
                 Executar("DELETE FROM " + tabela);
             Variaveis.liberados = false;
             Variaveis.dtMovto = null;
+        }
+
+        /// <summary>
+        /// The database screen filled as README says, for the tests' database.
+        /// </summary>
+        public static usrConfigBanco TelaBanco()
+        {
+            usrConfigBanco banco = new usrConfigBanco();
+            banco.idMonitor = "1";
+            banco.Endereco = Servidor;
+            banco.Banco = Nome;
+            banco.Usuario = Usuario;
+            banco.Senha = Senha;
+            banco.Tipo = "SqlServer";
+            return banco;
+        }
+
+        /// <summary>
+        /// The Geral tab of the parameters screen, filled with the values that the program ships with.
+        /// </summary>
+        public static usrConfigGeral Geral()
+        {
+            usrConfigGeral geral = new usrConfigGeral();
+            geral.MonitorID = "1";
+            geral.Manutencao = "30";
+            geral.Linhas = "20";
+            geral.Decimais = "2";
+            geral.Intervalo = "30";
+            geral.Alerta = "15";
+            geral.HrMovimento = "00:00";
+            return geral;
         }
 
         public static int Executar(string sql, params object[] valores)

@@ -21,13 +21,8 @@ namespace KDS.Tests
         [Fact]
         public void SalvarOBancoGravaOsValoresEASenhaCriptografada()
         {
-            usrConfigBanco banco = new usrConfigBanco();
+            usrConfigBanco banco = Banco.TelaBanco();
             banco.idMonitor = "7";
-            banco.Endereco = Banco.Servidor;
-            banco.Banco = Banco.Nome;
-            banco.Usuario = Banco.Usuario;
-            banco.Senha = Banco.Senha;
-            banco.Tipo = "SqlServer";
             string msg;
 
             Assert.True(Config.salvar(null, banco, null, false, out msg), msg);
@@ -47,14 +42,8 @@ namespace KDS.Tests
         [Fact]
         public void ChecarConfiguracaoNomeiaOQueFalta()
         {
-            usrConfigGeral geral = new usrConfigGeral();
-            geral.MonitorID = "1";
-            geral.Manutencao = "30";
-            geral.Linhas = "20";
-            geral.Decimais = "2";
-            geral.Intervalo = "30";
+            usrConfigGeral geral = Banco.Geral();
             geral.Alerta = "";
-            geral.HrMovimento = "00:00";
             usrConfigImpressao impressao = new usrConfigImpressao();
             impressao.Habilitar = true;
             impressao.Estilo = "PC";
@@ -70,14 +59,9 @@ namespace KDS.Tests
         [Fact]
         public void OsParametrosDoMonitorVoltamDoBanco()
         {
-            usrConfigGeral geral = new usrConfigGeral();
-            geral.MonitorID = "1";
-            geral.Manutencao = "30";
+            usrConfigGeral geral = Banco.Geral();
             geral.Linhas = "12";
-            geral.Decimais = "3";
             geral.Intervalo = "45";
-            geral.Alerta = "20";
-            geral.HrMovimento = "04:00";
             geral.AgruparItens = true;
             usrConfigImpressao impressao = new usrConfigImpressao();
             impressao.Porta = "/tmp/impressora";

@@ -23,14 +23,8 @@ namespace KDS.Tests
 
         private static void Parametros(string linhas, bool quebrarPedidos)
         {
-            usrConfigGeral geral = new usrConfigGeral();
-            geral.MonitorID = "1";
-            geral.Manutencao = "30";
+            usrConfigGeral geral = Banco.Geral();
             geral.Linhas = linhas;
-            geral.Decimais = "2";
-            geral.Intervalo = "30";
-            geral.Alerta = "15";
-            geral.HrMovimento = "00:00";
             geral.PermFracionarPedido = quebrarPedidos;
             string msg;
             Assert.True(Config.salvar(geral, null, null, false, out msg), msg);
@@ -134,6 +128,21 @@ namespace KDS.Tests
 
             Variaveis.liberados = false;
             Assert.Equal("11", Assert.Single(Cartoes(Carregar(1))).pedido);
+        }
+
+        [Fact]
+        public void ErroDoBancoDaFalsoSemCartoes()
+        {
+            usrConfigBanco banco = Banco.TelaBanco();
+            banco.Banco = "kds_inexistente";
+            string msg;
+            Assert.True(Config.salvar(null, banco, null, false, out msg), msg);
+
+            usrAgrupado agrupado = new usrAgrupado(principal);
+            agrupado.tamanho = 2;
+            agrupado.paginaSolicitada = 1;
+            Assert.False(agrupado.CarregarPedido(true));
+            Assert.Empty(agrupado.Controls);
         }
 
         [Fact]
