@@ -103,7 +103,6 @@ namespace KDS
             TableLayoutPanel tblItens = NovaTabela(1);
             tblItens.Dock = DockStyle.Top;
 
-            int casaDecimal = Convert.ToInt32(Config.CasaDecimal);
             Pedido ped = new Pedido();
             DataTable dtItens = ped.ListarTodosItens(Convert.ToInt32(idMonitor), Variaveis.liberados, Convert.ToInt32(codPedido));
             foreach (DataRow row in dtItens.Rows)
@@ -125,7 +124,7 @@ namespace KDS
                 lblQtde.Dock = DockStyle.Fill;
                 lblQtde.Margin = new Padding(0);
                 lblQtde.Padding = new Padding(3);
-                lblQtde.Text = (qtde % 1 == 0 ? Convert.ToInt32(qtde).ToString() : qtde.ToString("N" + casaDecimal)) + " " + row["UNIDADE"];
+                lblQtde.Text = TextoQuantidade(row["QUANTIDADE"], Config.CasaDecimal, row["UNIDADE"]);
 
                 GrowLabel lblDesc = new GrowLabel();
                 lblDesc.Dock = DockStyle.Fill;
@@ -258,16 +257,14 @@ namespace KDS
             tbl.Dock = DockStyle.Top;
             tbl.ColumnStyles[1] = new ColumnStyle(SizeType.Percent, 100F);
             Font fonte = new Font(Variaveis.nomeFonte, Variaveis.tamFonte * 1.5f);
-            int casaDecimal = Convert.ToInt32(Config.CasaDecimal);
 
             DataTable dtResumo = new Pedido().ListarResumo(Convert.ToInt32(idMonitor), Variaveis.liberados);
             foreach (DataRow row in dtResumo.Rows)
             {
-                decimal qtde = Convert.ToDecimal(row["QUANTIDADE"]);
                 Label lblQtde = new Label();
                 lblQtde.AutoSize = true;
                 lblQtde.Font = fonte;
-                lblQtde.Text = (qtde % 1 == 0 ? Convert.ToInt32(qtde).ToString() : qtde.ToString("N" + casaDecimal)) + " " + row["UNIDADE"];
+                lblQtde.Text = TextoQuantidade(row["QUANTIDADE"], Config.CasaDecimal, row["UNIDADE"]);
                 GrowLabel lblDesc = new GrowLabel();
                 lblDesc.Dock = DockStyle.Fill;
                 lblDesc.Font = fonte;
@@ -279,6 +276,16 @@ namespace KDS
                 tbl.Controls.Add(lblDesc, 1, linha);
             }
             AgrupadorItens.Controls.Add(tbl);
+        }
+
+        /// <summary>
+        /// A quantity as the cards show it: a whole one without decimals, otherwise with casaDecimal
+        /// places, then the unit. With 2 places, 3.000 shows as "3 UN" and 1.5 as "1,50 UN".
+        /// </summary>
+        public static string TextoQuantidade(object quantidade, string casaDecimal, object unidade)
+        {
+            decimal qtde = Convert.ToDecimal(quantidade);
+            return (qtde % 1 == 0 ? Convert.ToInt32(qtde).ToString() : qtde.ToString("N" + casaDecimal)) + " " + unidade;
         }
 
         /// <summary>

@@ -774,8 +774,7 @@ namespace KDS
                         label.Name = "lblDesc" + k.ToString();
                         label.TextAlign = ContentAlignment.MiddleLeft;
                         label.Text = dtbResumo.Rows[k]["descricao"].ToString();
-                        decimal qtde = Convert.ToDecimal(dtbResumo.Rows[k]["quantidade"]);
-                        label2.Text = (qtde % 1 == 0 ? Convert.ToInt32(qtde).ToString() : qtde.ToString("N" + CasaDecimal)) + " " + dtbResumo.Rows[k]["unidade"];
+                        label2.Text = frmDetalhes.TextoQuantidade(dtbResumo.Rows[k]["quantidade"], CasaDecimal, dtbResumo.Rows[k]["unidade"]);
                         label.Click += new EventHandler(tbltemPedido_Click);
                         label.Dock = label2.Dock = label3.Dock = DockStyle.Fill;
                         label.Margin = label2.Margin = label3.Margin = new Padding(0, 0, 0, 0);
