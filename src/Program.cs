@@ -30,9 +30,16 @@ namespace KDS
             foreach (Process process in list)
             {
                 // Matching the full executable path means a same-named program started from
-                // another folder does not count; the Id test skips this process.
-                if ((process.MainModule.FileName == currentProcess.MainModule.FileName) && (process.Id != currentProcess.Id))
-                    return true;
+                // another folder does not count; the Id test skips this process. A process whose
+                // module can't be read (another user or bitness) is not counted either.
+                try
+                {
+                    if ((process.MainModule.FileName == currentProcess.MainModule.FileName) && (process.Id != currentProcess.Id))
+                        return true;
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                }
             }
             return false;
         }

@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -491,96 +492,106 @@ namespace KDS
                 {
                     this.Invoke((Action)(() =>
                     {
+                        try
+                        {
                         
-                        this.AtualizarDtMovto();
-                        this.ExibeProgress();
+                            this.AtualizarDtMovto();
+                            this.ExibeProgress();
 
-                        if (Variaveis.liberados)
-                        {
-                            this.lblTxtResumo.BackColor =
-                            this.lblKds.BackColor =
-                            this.lblMonitor.BackColor =
-                            this.pnlNavegador.BackColor =
-                            this.lblSetor.BackColor =
-                            pnlResumo.BackColor = Cores.c_lib_cla;
+                            if (Variaveis.liberados)
+                            {
+                                this.lblTxtResumo.BackColor =
+                                this.lblKds.BackColor =
+                                this.lblMonitor.BackColor =
+                                this.pnlNavegador.BackColor =
+                                this.lblSetor.BackColor =
+                                pnlResumo.BackColor = Cores.c_lib_cla;
 
-                            this.btnProximo.ForeColor =
-                            this.btnLiberado.ForeColor =
-                            this.btnConfiguracao.ForeColor =
-                            this.btnAtualizar.ForeColor =
-                            this.btnAnterior.ForeColor =
-                            this.btnAberto.ForeColor = Cores.c_lib_txt;
+                                this.btnProximo.ForeColor =
+                                this.btnLiberado.ForeColor =
+                                this.btnConfiguracao.ForeColor =
+                                this.btnAtualizar.ForeColor =
+                                this.btnAnterior.ForeColor =
+                                this.btnAberto.ForeColor = Cores.c_lib_txt;
 
-                            this.pnlLateral.BackColor =
-                            this.pnlPedido.BackColor =
-                            this.btnAberto.BackColor =
-                            this.btnAnterior.BackColor =
-                            this.btnAtualizar.BackColor =
-                            this.btnConfiguracao.BackColor =
-                            this.btnLiberado.BackColor =
-                            this.btnProximo.BackColor =
-                            this.tabelaItens.BackColor = Cores.c_lib_esc;
-                        }
-                        else
-                        {
-                            this.lblTxtResumo.BackColor =
-                            this.lblKds.BackColor =
-                            this.lblMonitor.BackColor =
-                            this.pnlNavegador.BackColor =
-                            this.lblSetor.BackColor =
-                            pnlResumo.BackColor = Cores.AbertoColor;
+                                this.pnlLateral.BackColor =
+                                this.pnlPedido.BackColor =
+                                this.btnAberto.BackColor =
+                                this.btnAnterior.BackColor =
+                                this.btnAtualizar.BackColor =
+                                this.btnConfiguracao.BackColor =
+                                this.btnLiberado.BackColor =
+                                this.btnProximo.BackColor =
+                                this.tabelaItens.BackColor = Cores.c_lib_esc;
+                            }
+                            else
+                            {
+                                this.lblTxtResumo.BackColor =
+                                this.lblKds.BackColor =
+                                this.lblMonitor.BackColor =
+                                this.pnlNavegador.BackColor =
+                                this.lblSetor.BackColor =
+                                pnlResumo.BackColor = Cores.AbertoColor;
                             
-                            this.btnProximo.ForeColor =
-                            this.btnLiberado.ForeColor =
-                            this.btnConfiguracao.ForeColor =
-                            this.btnAtualizar.ForeColor =
-                            this.btnAnterior.ForeColor =
-                            this.btnAberto.ForeColor = Cores.c_abe_txt;
+                                this.btnProximo.ForeColor =
+                                this.btnLiberado.ForeColor =
+                                this.btnConfiguracao.ForeColor =
+                                this.btnAtualizar.ForeColor =
+                                this.btnAnterior.ForeColor =
+                                this.btnAberto.ForeColor = Cores.c_abe_txt;
 
-                            this.pnlLateral.BackColor =
-                            this.pnlPedido.BackColor =
-                            this.btnAberto.BackColor =
-                            this.btnAnterior.BackColor =
-                            this.btnAtualizar.BackColor =
-                            this.btnConfiguracao.BackColor =
-                            this.btnLiberado.BackColor =
-                            this.btnProximo.BackColor =
-                            this.tabelaItens.BackColor = Cores.AbertoDark;
-                        }
+                                this.pnlLateral.BackColor =
+                                this.pnlPedido.BackColor =
+                                this.btnAberto.BackColor =
+                                this.btnAnterior.BackColor =
+                                this.btnAtualizar.BackColor =
+                                this.btnConfiguracao.BackColor =
+                                this.btnLiberado.BackColor =
+                                this.btnProximo.BackColor =
+                                this.tabelaItens.BackColor = Cores.AbertoDark;
+                            }
 
 
-                        Application.DoEvents();
+                            Application.DoEvents();
                         
-                        // Every full load goes back to page 1, whether after a mode switch or a
-                        // configuration change.
-                        this.pagina = 1;
+                            // Every full load goes back to page 1, whether after a mode switch or a
+                            // configuration change.
+                            this.pagina = 1;
 
-                        double larguraPedido = Variaveis.larguraPedido;
+                            double larguraPedido = Variaveis.larguraPedido;
 
-                        // Calcula o número de colunas a ser criada na tabela.
-                        this.tamanho = this.Width;
-                        this.tamanho = this.tamanho / larguraPedido;
-                        // Convert.ToInt32 rounds to the nearest whole number (ties go to even) and
-                        // does not truncate, so 5.6 gives 6 before the subtraction.
-                        this.tamanho = Convert.ToInt32(this.tamanho);
+                            // Calcula o número de colunas a ser criada na tabela.
+                            this.tamanho = this.Width;
+                            this.tamanho = this.tamanho / larguraPedido;
+                            // Convert.ToInt32 rounds to the nearest whole number (ties go to even) and
+                            // does not truncate, so 5.6 gives 6 before the subtraction.
+                            this.tamanho = Convert.ToInt32(this.tamanho);
 
-                        this.tamanho = this.tamanho - 1;
-
-                        this.tabelaItens.Width = Convert.ToInt32((larguraPedido * tamanho) + 23);
-                        this.pnlLateral.Width = this.Width - this.tabelaItens.Width - 2;
-
-                        // If the side panel would be 177 pixels or narrower, one more column is
-                        // given up to widen it.
-                        if (this.pnlLateral.Width <= 177)
-                        {
                             this.tamanho = this.tamanho - 1;
 
                             this.tabelaItens.Width = Convert.ToInt32((larguraPedido * tamanho) + 23);
                             this.pnlLateral.Width = this.Width - this.tabelaItens.Width - 2;
-                        }
 
-                        this.CarregarPedidoTela(true);
-                        this.EscondeProgress();
+                            // If the side panel would be 177 pixels or narrower, one more column is
+                            // given up to widen it.
+                            if (this.pnlLateral.Width <= 177)
+                            {
+                                this.tamanho = this.tamanho - 1;
+
+                                this.tabelaItens.Width = Convert.ToInt32((larguraPedido * tamanho) + 23);
+                                this.pnlLateral.Width = this.Width - this.tabelaItens.Width - 2;
+                            }
+
+                            this.CarregarPedidoTela(true);
+                            this.EscondeProgress();
+                        }
+                        catch (Exception erro)
+                        {
+                            this.EscondeProgress();
+                            MessageBox.Show(@"Ocorreu um erro na aplicação, um arquivo de log para esse formulário foi gerado com sucesso.", "KDS", MessageBoxButtons.OK,
+                                MessageBoxIcon.Hand);
+                            this.GerarLog(erro.Message + "- Método CargaInicial Thread");
+                        }
                     }));
                 });
                 this._threadCargaInicial.Start();
@@ -641,8 +652,10 @@ namespace KDS
                 // After loading, the page count comes from the group control.
                 this.totalPagina = agru.pagina;
 
-                // The old group is removed before the new one is added, so tabelaItens always
-                // holds exactly one control, which the refresh thread relies on.
+                // The old group is removed and disposed before the new one is added, so
+                // tabelaItens always holds exactly one control, which the refresh thread relies on.
+                foreach (Control antigo in this.tabelaItens.Controls.Cast<Control>().ToArray())
+                    antigo.Dispose();
                 this.tabelaItens.Controls.Clear();
                 this.tabelaItens.Controls.Add(agru);
                 // The per-second refresh is started only after the new group is on screen.
@@ -661,7 +674,8 @@ namespace KDS
             {
 
                 // The body is invoked back on the UI thread. The outer catch only covers creating
-                // and starting the thread, and load errors are logged at the inner catch.
+                // and starting the thread. Load errors are logged at the inner catch, which lets
+                // the screen be used again, and the next cycle tries once more.
                 this._threadTimer = new Thread(() =>
                 {
                     this.Invoke((Action)(() =>
@@ -675,7 +689,7 @@ namespace KDS
                         catch (Exception erro)
                         {
                             this.GerarLog(erro.Message + "- Método CarregarPedidoTimer Thread");
-                            throw erro;
+                            this.EscondeProgress();
                         }
 
                     }));
@@ -741,6 +755,8 @@ namespace KDS
 
                 this.tbltemPedido.RowStyles.Clear();
                 this.tbltemPedido.ColumnStyles.Clear();
+                foreach (Control antigo in this.tbltemPedido.Controls.Cast<Control>().ToArray())
+                    antigo.Dispose();
                 this.tbltemPedido.Controls.Clear();
                 this.tbltemPedido.Font = new Font(Variaveis.nomeFonte, Variaveis.tamFonte);
                 // The table is hidden while it is rebuilt. It is shown again only inside the loop,
@@ -907,14 +923,17 @@ namespace KDS
                                 {
                                     // The loop expects tabelaItens to hold exactly one
                                     // usrAgrupado, which CarregarPedidoTela guarantees by clearing
-                                    // before it adds. Any other count ends the thread.
-                                    if (tabelaItens.Controls.Count == 1)
+                                    // before it adds. Any other count ends the thread. The cards
+                                    // are read on the UI thread, which replaces the group on each
+                                    // reload.
+                                    usrPedido[] pedidos = (usrPedido[])this.Invoke((Func<usrPedido[]>)(() => tabelaItens.Controls.Count == 1
+                                        ? ((usrAgrupado)this.tabelaItens.Controls[0]).Controls[0].Controls.Cast<usrPedido>().ToArray() : null));
+                                    if (pedidos != null)
                                     {
-                                        usrAgrupado cAgru = ((usrAgrupado)this.tabelaItens.Controls[0]);
                                         // Every child of the group's first control is cast to
                                         // usrPedido. A child of another type throws, and the catch
                                         // below ends the loop.
-                                        foreach (usrPedido usrPedido in cAgru.Controls[0].Controls)
+                                        foreach (usrPedido usrPedido in pedidos)
                                         {
                                             if (!DesenhaComponente(usrPedido))
                                             {
@@ -984,6 +1003,9 @@ namespace KDS
                 // the UI thread. Invoke blocks until the UI thread has run the block.
                 this.Invoke((Action)(() =>
                 {
+                    // A reload disposes the cards of the group it replaces.
+                    if (usrPedido.IsDisposed)
+                        return;
                     usrPedido.lblTempo.Text = ts.ToString(@"hh\:mm\:ss");
                     if (!Variaveis.liberados)
                     {                        
@@ -1041,26 +1063,30 @@ namespace KDS
 
                     double timeAtraso = ts.TotalMinutes;
 
-                    // The order-wide alert starts at limiteAtraso minutes or more, and it also
-                    // recolours the form background and the date label.
-                    if (timeAtraso >= usrPedido.limiteAtraso)
+                    // The colours are changed on the UI thread too.
+                    this.Invoke((Action)(() =>
                     {
-                        usrPedido.tblDataPedido.BackColor =
-                        this.BackColor = Cores.AlertaPanel;
+                        // The order-wide alert starts at limiteAtraso minutes or more, and it also
+                        // recolours the form background and the date label.
+                        if (timeAtraso >= usrPedido.limiteAtraso)
+                        {
+                            usrPedido.tblDataPedido.BackColor =
+                            this.BackColor = Cores.AlertaPanel;
 
-                        lblData.ForeColor =
-                        usrPedido.lblVendedor.ForeColor =
-                        usrPedido.lblOrigem.ForeColor =
-                        usrPedido.lblTipo.BackColor = Cores.AlertaDark;
-                    }
-                    // Any non-empty dataAlterado marks the order as changed. The tag turns orange
-                    // and shows the time it was changed.
-                    if (usrPedido.dataAlterado != string.Empty)
-                    {
-                        usrPedido.lblAtualizado.Text = "Alterado às " + Convert.ToDateTime(usrPedido.dataAlterado).ToString("HH:mm:ss");
-                        usrPedido.lblTipo.BackColor = Color.Orange;
-                        usrPedido.lblTipo.ForeColor = Cores.AlertaDark;
-                    }
+                            lblData.ForeColor =
+                            usrPedido.lblVendedor.ForeColor =
+                            usrPedido.lblOrigem.ForeColor =
+                            usrPedido.lblTipo.BackColor = Cores.AlertaDark;
+                        }
+                        // Any non-empty dataAlterado marks the order as changed. The tag turns orange
+                        // and shows the time it was changed.
+                        if (usrPedido.dataAlterado != string.Empty)
+                        {
+                            usrPedido.lblAtualizado.Text = "Alterado às " + Convert.ToDateTime(usrPedido.dataAlterado).ToString("HH:mm:ss");
+                            usrPedido.lblTipo.BackColor = Color.Orange;
+                            usrPedido.lblTipo.ForeColor = Cores.AlertaDark;
+                        }
+                    }));
                 }
             }
             catch (Exception)

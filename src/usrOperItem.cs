@@ -63,6 +63,7 @@ namespace KDS
         {
 
             msgErro = null;
+            frmWaiting fm = null;
             try
             {
                 // With nothing selected, no print is made and an error message is returned.
@@ -77,7 +78,7 @@ namespace KDS
 
                     if (continuar)
                     {
-                        frmWaiting fm = new frmWaiting("Gerando impressão...\n Por favor, aguarde.");
+                        fm = new frmWaiting("Gerando impressão...\n Por favor, aguarde.");
                         fm.Show();
                         // Lets the waiting form paint before the print work blocks the UI thread.
                         Application.DoEvents();
@@ -129,6 +130,8 @@ namespace KDS
                 msgErro = "Exceção ao imprimir os itens selecionados.\n";
                 string msgLog = msgErro + "Exceção: " + e.Message + "\nStackTrace:" + e.StackTrace;
                 this.gerarLog(msgLog);
+                if (fm != null)
+                    fm.Close();
                 return false;
             }
         }
@@ -143,6 +146,7 @@ namespace KDS
         private bool liberarReenviarItens(bool itens, out string msgErro)
         {
             msgErro = null;
+            frmWaiting fm = null;
             try
             {
                 if (info.itensSelecionados.Count > 0)
@@ -159,7 +163,7 @@ namespace KDS
 
                     if (continuar)
                     {
-                        frmWaiting fm = new frmWaiting("Realizando " +
+                        fm = new frmWaiting("Realizando " +
                             ((Variaveis.liberados) ? "reenvio" : "liberação") +
                             "...\n Por favor, aguarde.");
                         fm.Show();
@@ -222,6 +226,8 @@ namespace KDS
                 msgErro = "Exceção ao liberar os itens selecionados.\n";
                 string msgLog = msgErro + "Exceção: " + e.Message + "\nStackTrace:" + e.StackTrace;
                 this.gerarLog(msgLog);
+                if (fm != null)
+                    fm.Close();
                 return false;
             }
         }

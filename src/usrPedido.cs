@@ -175,8 +175,7 @@ namespace KDS
         }
 
         /// <summary>
-        /// Enter opens the same dialog as a click. Unlike the click handler, it passes no obs,
-        /// senha or vendedor and leaves ThreadPedido alone.
+        /// Enter opens the same dialog as a click, with the same data.
         /// </summary>
         private void usrPedido_KeyDown(object sender, KeyEventArgs e)
         {
@@ -191,11 +190,22 @@ namespace KDS
                 frmDetalhes.dataAlterado = dataAlterado;
                 frmDetalhes.dataFinalizado = dataFinalizado;
                 frmDetalhes.painel = "P";
+                frmDetalhes.obs = obs;
+                frmDetalhes.senha = senha;
+                frmDetalhes.vendedor = vendedor;
                 frmDetalhes.ShowDialogs();
 
                 if (frmDetalhes.alterouStatus)
                 {
                     frmPrincipal.CarregarPedidoTimer();
+
+                    if (ThreadPedido != null)
+                        if (ThreadPedido.ThreadState == ThreadState.Running)
+                        {
+                            ThreadPedido.Abort();
+                            ThreadPedido.Interrupt();
+                            ThreadPedido = null;
+                        }
                 }
             }
         }

@@ -52,5 +52,27 @@ namespace KDS.Tests
             Assert.Equal("MESA", Banco.Escalar("SELECT OBS FROM KDS_OBSERVACAO"));
             Assert.Equal(0, Convert.ToInt32(Banco.Escalar("SELECT EM_MANUTENCAO FROM kds_param")));
         }
+
+        [Fact]
+        public void MoveRegistrosQueFalhaNaoDaSucessoENemLiberaAManutencao()
+        {
+            Banco.Executar("INSERT INTO kds_param (COD_MONITOR, EM_MANUTENCAO) VALUES (1, 0)");
+            int antigo = Banco.InserirPedido("1", DateTime.Now.AddDays(-40), DateTime.Today.AddDays(-40));
+            Banco.InserirItem(antigo, "PIZZA");
+            // A history table that no longer matches its order table.
+            Banco.Executar("ALTER TABLE kds_historico_capa ADD EXTRA INT NULL");
+            try
+            {
+                string msg;
+                Assert.False(Manutencao.moveRegistros(out msg));
+                Assert.StartsWith("Exceção ao mover os registros", msg);
+            }
+            finally
+            {
+                Banco.Executar("ALTER TABLE kds_historico_capa DROP COLUMN EXTRA");
+            }
+            Assert.Equal(antigo, Convert.ToInt32(Banco.Escalar("SELECT ID_KDS_CAPA FROM KDS_CAPA")));
+            Assert.Equal(1, Convert.ToInt32(Banco.Escalar("SELECT EM_MANUTENCAO FROM kds_param")));
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using System.Windows.Forms;
 using KDS.Classes;
@@ -37,6 +38,13 @@ namespace KDS.Tests
             Assert.Contains(Util.Criptografar(Banco.Senha), arquivo);
             Assert.Contains("<dllmap", arquivo);
             Assert.True(new Util().ChecarConexaoBD());
+
+            // "(W)" before the server's name selects Windows authentication on that server.
+            banco.Endereco = "(w)" + Banco.Servidor;
+            Assert.True(Config.salvar(null, banco, null, false, out msg), msg);
+            SqlConnectionStringBuilder dados = new SqlConnectionStringBuilder(Database.strConnection);
+            Assert.Equal(Banco.Servidor, dados.DataSource);
+            Assert.True(dados.IntegratedSecurity);
         }
 
         [Fact]

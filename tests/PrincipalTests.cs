@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using KDS.Classes;
 using Xunit;
@@ -160,10 +161,12 @@ namespace KDS.Tests
             principal.Resumo();
             Assert.Equal(new[] { "X-BURGUER", "AGUA", "SUCO" }, Descricoes());
             Assert.Equal(new[] { "3 UN", "2 UN", "1 UN" }, Quantidades());
+            Control anterior = principal.Controls.Find("lblSortQtde", true).Single();
 
             ComboBox setor = (ComboBox)principal.Controls.Find("cbSetor", true).Single();
             setor.SelectedValue = 2;
             Assert.Equal(new[] { "AGUA", "SUCO" }, Descricoes());
+            Assert.True(anterior.IsDisposed);
 
             Dialogos.Clicar(principal, "lblSortQtde");
             Assert.Equal(new[] { "SUCO", "AGUA" }, Descricoes());
@@ -173,6 +176,93 @@ namespace KDS.Tests
             Assert.Equal(new[] { "AGUA", "SUCO" }, Descricoes());
             Dialogos.Clicar(principal, "lblSortDescricao");
             Assert.Equal(new[] { "SUCO", "AGUA" }, Descricoes());
+        }
+
+        [Fact]
+        public void EnterNoCartaoAbreOMesmoDetalheQueOClique()
+        {
+            Parametros("20", false);
+            Banco.InserirItem(Banco.InserirPedido("1", DateTime.Now, obs: "SEM CEBOLA"), "PIZZA");
+            usrPedido cartao = Assert.Single(Cartoes(Carregar(1)));
+            Func<string, object, string[]> abrir = (evento, argumentos) =>
+            {
+                string[] textos = null;
+                Dialogos.Responder(() => typeof(Control).GetMethod(evento, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cartao, new[] { argumentos }), f =>
+                {
+                    textos = new[] { "lblObs", "lblVendedor" }.Select(nome => f.Controls.Find(nome, true).Single().Text).ToArray();
+                    f.Close();
+                });
+                return textos;
+            };
+
+            Assert.Equal(new[] { "SEM CEBOLA", "Vendedor: ANA   Senha: S1" }, abrir("OnClick", EventArgs.Empty));
+            Assert.Equal(new[] { "SEM CEBOLA", "Vendedor: ANA   Senha: S1" }, abrir("OnKeyDown", new KeyEventArgs(Keys.Enter)));
+        }
+
+        /// <summary>
+        /// The screen as the program starts it, with .NET's check on controls changed from another
+        /// thread, which a debugger turns on.
+        /// </summary>
+        [Fact]
+        public void AtualizacaoMarcaOAtrasoESegueNoGrupoDaRecarga()
+        {
+            Parametros("20", false);
+            Banco.InserirItem(Banco.InserirPedido("1", DateTime.Now.AddMinutes(-20)), "PIZZA");
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                principal.Show();
+                Esperar(() => principal.BackColor == Cores.AlertaPanel);
+                usrAgrupado primeiro = Grupo();
+
+                principal.CarregarPedidoTimer();
+                Esperar(() => Grupo() != primeiro);
+                Assert.True(primeiro.IsDisposed);
+                usrPedido cartao = Assert.Single(Cartoes(Grupo()));
+                string tempo = cartao.lblTempo.Text;
+                Esperar(() => cartao.lblTempo.Text != tempo);
+
+                // A setting that the load can't read: it is logged, and the screen stays in use.
+                Parametros("", false);
+                principal.CarregarPedidoTimer();
+                Esperar(() => !Carregando("_threadTimer"));
+                Assert.True(principal.Controls.Find("tabelaItens", true).Single().Enabled);
+
+                Dialogos dialogos = Dialogos.Responder(() =>
+                {
+                    principal.CargaInicial();
+                    Esperar(() => !Carregando("_threadCargaInicial"));
+                }, Dialogos.Ok);
+                Assert.Equal(new[] { "Ocorreu um erro na aplicação, um arquivo de log para esse formulário foi gerado com sucesso." }, dialogos.Mensagens);
+                Assert.True(principal.Controls.Find("tabelaItens", true).Single().Enabled);
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+                principal.Close();
+            }
+        }
+
+        private usrAgrupado Grupo()
+        {
+            return (usrAgrupado)principal.Controls.Find("tabelaItens", true).Single().Controls.Cast<Control>().SingleOrDefault();
+        }
+
+        private bool Carregando(string campo)
+        {
+            Thread thread = (Thread)typeof(frmPrincipal).GetField(campo, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(principal);
+            return thread.IsAlive;
+        }
+
+        private static void Esperar(Func<bool> condicao)
+        {
+            DateTime limite = DateTime.Now.AddSeconds(10);
+            while (!condicao() && DateTime.Now < limite)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(condicao());
         }
 
         private List<string> Descricoes()

@@ -36,7 +36,7 @@ namespace KDS.Classes
         public static Color AlertaHighlight   = Color.FromArgb(210, 31, 31);              // alertas cor clara foco
         public static Color AlertaDark   = Color.FromArgb(125, 18, 18);                   // alertas cor escura
         public static Color AlertaPanel   = Color.FromArgb(248, 209, 209);                // alertas cor painel
-        public static Color AlertaFocus   = Color.FromArgb(175, 238, 193);                // alertas foco
+        public static Color AlertaFocus   = Color.FromArgb(238, 175, 175);                // alertas foco
         public static Color c_ale_txt   = Color.White;                                  // alertas cor texto
 
         /// <summary>

@@ -101,10 +101,9 @@ namespace KDS.Classes
                     String dadosUsuario = "packet size=4096;user id={0};password={1};data source={2};persist security info=false;initial catalog={3}";
 
                     // A server name starting with "(W)", in any case, selects Windows
-                    // authentication. The name is passed as Data Source as written, prefix
-                    // included.
+                    // authentication. The name after the prefix is passed as Data Source.
                     if (Config.ServidorBD.ToUpper().StartsWith("(W)"))
-                        strConnection = String.Format(dadosSeguranca, Config.ServidorBD, Config.NomeBD);
+                        strConnection = String.Format(dadosSeguranca, Config.ServidorBD.Substring(3), Config.NomeBD);
                     else
                         strConnection = String.Format(dadosUsuario, Config.UsuarioBD, Config.SenhaBD, Config.ServidorBD, Config.NomeBD);
                     break;

@@ -114,9 +114,9 @@ namespace KDS.Classes
         {
             msgErro = null;
             string sql = "select em_manutencao from kds_param";
+            SqlConnection SqlCon = new SqlConnection(Database.strConnection);
             try
             {
-                SqlConnection SqlCon = new SqlConnection(Database.strConnection);
                 SqlCommand SqlCmd = new SqlCommand();
                 
                 SqlCon.Open();
@@ -137,6 +137,10 @@ namespace KDS.Classes
                 gerarLog(mensagem);
                 return true;
             }
+            finally
+            {
+                SqlCon.Close();
+            }
         }
 
         private static bool seta_em_Manutencao(bool bit, out string msgErro)
@@ -144,9 +148,9 @@ namespace KDS.Classes
             msgErro = null;
             // With no where clause, every row of kds_param is updated.
             string sql = "update kds_param set em_manutencao = " + (bit ? "1" : "0");
+            SqlConnection SqlCon = new SqlConnection(Database.strConnection);
             try
             {
-                SqlConnection SqlCon = new SqlConnection(Database.strConnection);
                 SqlCommand SqlCmd = new SqlCommand();
 
                 SqlCon.Open();
@@ -166,19 +170,23 @@ namespace KDS.Classes
                 gerarLog(mensagem);
                 return false;
             }
+            finally
+            {
+                SqlCon.Close();
+            }
         }
 
         private static bool moverRegistros(string strDias, out string msgErro)
         {
             msgErro = null;
             string sql = getSqlMover(strDias, out msgErro);
+            SqlConnection SqlCon = new SqlConnection(Database.strConnection);
             try
             {
                 // When getSqlMover returns null, this returns false, carrying the message from
                 // getSqlMover.
                 if (!string.IsNullOrEmpty(sql))
                 {
-                    SqlConnection SqlCon = new SqlConnection(Database.strConnection);
                     SqlCommand SqlCmd = new SqlCommand();
 
                     SqlCon.Open();
@@ -198,7 +206,11 @@ namespace KDS.Classes
                                   "Exceção: " + ex.Message +
                                   "\nStackTrace:" + ex.StackTrace;
                 gerarLog(mensagem);
-                return true;
+                return false;
+            }
+            finally
+            {
+                SqlCon.Close();
             }
         }
 

@@ -150,9 +150,9 @@ namespace KDS.Classes
         }
         public void Liberar(int idCapa, int idMonitor, infoPedido info)
         {
+            SqlConnection sqlConexao = new SqlConnection(Database.strConnection);
             try
             {
-                SqlConnection sqlConexao = new SqlConnection(Database.strConnection);
                 SqlCommand sqlComando = new SqlCommand();
 
                 string sqlUpdate = string.Empty;
@@ -190,12 +190,16 @@ namespace KDS.Classes
             {
                 throw ex;
             }
+            finally
+            {
+                sqlConexao.Close();
+            }
         }
         public void Reenviar(int idCapa, int idMonitor, infoPedido info,bool comHorarioLancamento)
         {
+            SqlConnection sqlConexao = new SqlConnection(Database.strConnection);
             try
             {
-                SqlConnection sqlConexao = new SqlConnection(Database.strConnection);
                 SqlCommand sqlComando = new SqlCommand();
 
                 string sqlUpdate = string.Empty;
@@ -225,6 +229,10 @@ namespace KDS.Classes
             {
                 throw ex;
             }
+            finally
+            {
+                sqlConexao.Close();
+            }
         }
 
         public string RetornaStatusPedido(int idCapa, int idMonitor, int idItem)
@@ -234,20 +242,27 @@ namespace KDS.Classes
 
             string sqlstatus = String.Format("\tselect\ttop 1 status\t\t\t\t    \tFROM\tKDS_ITEM I \t\t\t\t\t    \tINNER\tJOIN KDS_ITEM_MONITOR M \t    \tON\t\t(I.ID_KDS_ITEM = M.ID_KDS_ITEM) \tWHERE\tid_kds_capa = {0} \t\t\t\t\tand\t\tcod_monitor = {1} \t\t\t\t\tand\t\ti.id_kds_item = {2}\t\t\t\t", idCapa, idMonitor, idItem);
 
-            sqlConexao.Open();
-            sqlComando.CommandText = sqlstatus;
-            sqlComando.Connection = sqlConexao;
-            string status = Convert.ToString(sqlComando.ExecuteScalar());
-            sqlConexao.Close();
+            string status;
+            try
+            {
+                sqlConexao.Open();
+                sqlComando.CommandText = sqlstatus;
+                sqlComando.Connection = sqlConexao;
+                status = Convert.ToString(sqlComando.ExecuteScalar());
+            }
+            finally
+            {
+                sqlConexao.Close();
+            }
 
             return status;
         }
 
         public void AtualizaStatus(string status, int idMonitor, int idCapa, int idItem)
         {
+            SqlConnection sqlConexao = new SqlConnection(Database.strConnection);
             try
             {
-                SqlConnection sqlConexao = new SqlConnection(Database.strConnection);
                 SqlCommand sqlComando = new SqlCommand();
 
                 string sqlUpdate = string.Empty;
@@ -264,6 +279,10 @@ namespace KDS.Classes
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                sqlConexao.Close();
             }
         }
 
