@@ -181,32 +181,7 @@ namespace KDS
         {
             if (e.KeyCode == Keys.Enter)
             {
-                frmDetalhes frmDetalhes = new frmDetalhes();
-                frmDetalhes.origem = origem;
-                frmDetalhes.tipo = tipo;
-                frmDetalhes.data = data;
-                frmDetalhes.pedido = pedido;
-                frmDetalhes.codPedido = codPedido;
-                frmDetalhes.dataAlterado = dataAlterado;
-                frmDetalhes.dataFinalizado = dataFinalizado;
-                frmDetalhes.painel = "P";
-                frmDetalhes.obs = obs;
-                frmDetalhes.senha = senha;
-                frmDetalhes.vendedor = vendedor;
-                frmDetalhes.ShowDialogs();
-
-                if (frmDetalhes.alterouStatus)
-                {
-                    frmPrincipal.CarregarPedidoTimer();
-
-                    if (ThreadPedido != null)
-                        if (ThreadPedido.ThreadState == ThreadState.Running)
-                        {
-                            ThreadPedido.Abort();
-                            ThreadPedido.Interrupt();
-                            ThreadPedido = null;
-                        }
-                }
+                usrPedido_Click(sender, e);
             }
         }
 
