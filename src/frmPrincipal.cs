@@ -1113,7 +1113,7 @@ namespace KDS
         private void Carrega_AtrasoSetor()
         {
             Pedido ped = new Pedido();
-            Variaveis.ListaSetores = ped.ListarStores();
+            Variaveis.ListaSetores = ped.ListarSetores();
         }
     }
 }

@@ -19,7 +19,7 @@ namespace KDS.Tests
             Banco.Preparar();
             Banco.InserirSetor(1, "COZINHA", 1);
             Banco.InserirSetor(2, "BAR", 60);
-            Variaveis.ListaSetores = new Pedido().ListarStores();
+            Variaveis.ListaSetores = new Pedido().ListarSetores();
             capa = Banco.InserirPedido("1", inserido);
             pizza = Banco.InserirItem(capa, "PIZZA", 1, 1);
             suco = Banco.InserirItem(capa, "SUCO", 2, 2);

@@ -47,7 +47,7 @@ namespace KDS.Tests
 
         private usrAgrupado Carregar(int pagina)
         {
-            Variaveis.ListaSetores = new Pedido().ListarStores();
+            Variaveis.ListaSetores = new Pedido().ListarSetores();
             usrAgrupado agrupado = new usrAgrupado(principal);
             agrupado.tamanho = 2;
             agrupado.widthPedido = Variaveis.larguraPedido;

@@ -323,10 +323,10 @@ namespace KDS.Classes
                 SqlDataAdapter Adapter = new SqlDataAdapter(sqlSelect, Conexao);
                 Adapter.Fill(dt);
 
-                DataRow dtrEmpCodProd = dt.NewRow();
-                dtrEmpCodProd["CODSETORKDS"] = "999";
-                dtrEmpCodProd["DESCRICAO"] = "TODOS";
-                dt.Rows.InsertAt(dtrEmpCodProd, 0);
+                DataRow dtrTodos = dt.NewRow();
+                dtrTodos["CODSETORKDS"] = "999";
+                dtrTodos["DESCRICAO"] = "TODOS";
+                dt.Rows.InsertAt(dtrTodos, 0);
 
                 DataRow dtrNenhum = dt.NewRow();
                 dtrNenhum["CODSETORKDS"] = "0";
@@ -352,11 +352,11 @@ namespace KDS.Classes
                 return cor;
         }
 
-        public List<SetorKds> ListarStores()
+        public List<SetorKds> ListarSetores()
         {
             using (var conn = new SqlConnection(Database.strConnection))
             {
-                List<SetorKds> stores = new List<SetorKds>();
+                List<SetorKds> setores = new List<SetorKds>();
             
             try
             {
@@ -369,16 +369,16 @@ namespace KDS.Classes
                 {
                     while (dr.Read())
                     {
-                        var store = new SetorKds()
+                        var setor = new SetorKds()
                         {
                             CODSETORKDS = Convert.ToInt32(dr["CODSETORKDS"]),
                             TempoAtraso = Convert.ToDateTime(dr["TEMPO_ATRASO"].ToString())
                         };
                         string color = dr["cor_setor"].ToString();
                         string[] codcolor = color.Split('.');
-                        store.Cor = Color.FromArgb(Convert.ToInt32(codcolor[0]), Convert.ToInt32(codcolor[1]), Convert.ToInt32(codcolor[2]));
+                        setor.Cor = Color.FromArgb(Convert.ToInt32(codcolor[0]), Convert.ToInt32(codcolor[1]), Convert.ToInt32(codcolor[2]));
                         
-                        stores.Add(store);
+                        setores.Add(setor);
                     }
                 }
             }
@@ -386,7 +386,7 @@ namespace KDS.Classes
             {
                 throw ex;
             }
-            return stores;
+            return setores;
         }
         }
 
