@@ -98,7 +98,7 @@ namespace KDS
             this.lblParar.TabIndex = 34;
             this.lblParar.Text = "Parado";
             this.lblParar.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblParar.Click += new System.EventHandler(this.label1_Click);
+            this.lblParar.Click += new System.EventHandler(this.lblParar_Click);
             // 
             // lblLiberar
             // 

@@ -350,12 +350,11 @@ namespace KDS
         private void SetTempoAtraso(bool gravar)
         {
             Classes.Pedido p = new Classes.Pedido();
-            string status;
+            string tempoAtraso;
             foreach (var item in info.itens)
             {
                 if (item.selecionado)
                 {
-                    TableLayoutPanel tb1 = (TableLayoutPanel)frmParent.AgrupadorItens.Controls[0];
                     TableLayoutPanel tb = GetTableSetor(item.CodSetorKds);
                     if (tb != null)
                     {
@@ -367,8 +366,8 @@ namespace KDS
                             Label lbl = (Label)ctrlLbl[0];
                             if (lbl.Visible)
                             {
-                                status = lbl.Text;
-                                p.GravaTempoAtraso(status, Convert.ToInt32(this.frmParent.idMonitor), Convert.ToInt32(this.frmParent.codPedido), item.id_kds_item);
+                                tempoAtraso = lbl.Text;
+                                p.GravaTempoAtraso(tempoAtraso, Convert.ToInt32(this.frmParent.idMonitor), Convert.ToInt32(this.frmParent.codPedido), item.id_kds_item);
                             }
                             else
                             {
@@ -508,10 +507,7 @@ namespace KDS
             this.statusParado();
         }
 
-        /// <summary>
-        /// Wired to lblParar in the designer.
-        /// </summary>
-        private void label1_Click(object sender, EventArgs e)
+        private void lblParar_Click(object sender, EventArgs e)
         {
             this.statusParado();
         }
