@@ -330,17 +330,17 @@ namespace KDS
         {
             try
             {
-                TableLayoutPanel nainPanel = new TableLayoutPanel();
+                TableLayoutPanel mainPanel = new TableLayoutPanel();
                 // Layout is suspended while the item tables are added, so it runs once at
                 // ResumeLayout below.
-                nainPanel.SuspendLayout();
+                mainPanel.SuspendLayout();
                 // Dynamically created controls get the click handler too, so a click anywhere on
                 // the card opens the details.
-                nainPanel.Click += new System.EventHandler(this.usrPedido_Click);
+                mainPanel.Click += new System.EventHandler(this.usrPedido_Click);
 
                 // Adiciona dados na TableLayOut do item.
-                nainPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-                nainPanel.AutoSize = true;
+                mainPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+                mainPanel.AutoSize = true;
 
                 for (int numRecord = 0; numRecord < dtrItem.Length; numRecord++)
                 {
@@ -390,7 +390,7 @@ namespace KDS
                     // Whole quantities drop their decimals and fractional ones use CasaDecimal
                     // places. With CasaDecimal 2, "3.000" shows as "3" and "1.5" as "1.50", with
                     // the current culture's separator. An empty value counts as 0.
-                    qtde = qtdeDecimal % 1 == 0 ? Convert.ToInt32(qtdeDecimal) + "" : Convert.ToDecimal("" + qtdeDecimal).ToString("N" + CasaDecimal);
+                    qtde = qtdeDecimal % 1 == 0 ? Convert.ToInt32(qtdeDecimal) + "" : qtdeDecimal.ToString("N" + CasaDecimal);
                     lblQuantidade.Text = qtde + " " + dtrItem[numRecord]["unidade"].ToString();
                     lblQuantidade.Name = "Qtde" + numRecord;
                     lblQuantidade.TextAlign = ContentAlignment.TopLeft;
@@ -454,9 +454,9 @@ namespace KDS
 
                         rowLayOut++;
 
-                        nainPanel.Width = Variaveis.larguraPedido;
-                        nainPanel.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-                        nainPanel.SetColumnSpan(lblObs, 2);
+                        mainPanel.Width = Variaveis.larguraPedido;
+                        mainPanel.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+                        mainPanel.SetColumnSpan(lblObs, 2);
 
                         tableSetor.RowStyles.Add(new RowStyle(SizeType.AutoSize));
                         tableSetor.Width = Variaveis.larguraPedido;
@@ -493,14 +493,14 @@ namespace KDS
                     }
                     rowLayOut++;
                     rowLayOut++;
-                    nainPanel.Controls.Add(tableSetor);
+                    mainPanel.Controls.Add(tableSetor);
 
                     // Only the open view marks status: "PR" turns orange and "ST" light gray. Any
                     // other status keeps the default background.
                     if (!Variaveis.liberados)
                     {
-                        bool pronto = Convert.ToString(dtrItem[numRecord]["status"]) == "PR";
-                        if (pronto)
+                        bool produzindo = Convert.ToString(dtrItem[numRecord]["status"]) == "PR";
+                        if (produzindo)
                         {
                             lblQuantidade.BackColor = Color.Orange;
                             lblDescricao.BackColor = Color.Orange;
@@ -529,7 +529,7 @@ namespace KDS
                         tableSetor.Controls.Add(lblTempoAtraso, colunaLayOut, rowLayOut);
                     }
                 }
-                pnlLinha.Controls.Add(nainPanel);
+                pnlLinha.Controls.Add(mainPanel);
 
                 if (!Variaveis.liberados)
                 {
@@ -541,7 +541,7 @@ namespace KDS
                         lblTipo.BackColor = Color.Orange;
                     }
                 }
-                nainPanel.ResumeLayout();
+                mainPanel.ResumeLayout();
             }
             catch (Exception erro)
             {
