@@ -46,8 +46,8 @@ namespace KDS {
 
 		private void fechaTecladoVirtual() {
 			try {
-				Process[] localByName = Process.GetProcessesByName("osk");
-				foreach (Process process in localByName)
+				Process[] processarray = Process.GetProcessesByName("osk");
+				foreach (Process process in processarray)
 					process.Kill();
 			}
 			catch {
@@ -60,9 +60,9 @@ namespace KDS {
 				if (Config.AppSettings.Keys.Count > 0) {
 					this.ucGeral.Manutencao = Config.Manutencao;
 					this.ucGeral.Linhas = Config.Linha;
-					this.ucGeral.Decimais = Config.CasaDecimal.ToString();
-					this.ucGeral.Intervalo = Config.CicloAtualizacao.ToString();
-					this.ucGeral.Alerta = Config.LimiteAtraso.ToString();
+					this.ucGeral.Decimais = Config.CasaDecimal;
+					this.ucGeral.Intervalo = Config.CicloAtualizacao;
+					this.ucGeral.Alerta = Config.LimiteAtraso;
 					this.ucGeral.AgruparItens = Config.AgrupaItens;
 					this.ucGeral.ExibirObsResumo = Config.ExibirObsResumo;
 					this.ucGeral.ExibirVendedor = Config.ExibirVendedor;
@@ -75,7 +75,7 @@ namespace KDS {
 					ucImpressao.Porta = Config.PortaImpressao;
 					ucImpressao.Interpretador = Config.Interpretador;
 					ucImpressao.Estilo = Config.EstiloImpressao;
-					ucImpressao.LinhasAvanco = Config.LinhasAvanco.ToString();
+					ucImpressao.LinhasAvanco = Config.LinhasAvanco;
 					ucImpressao.ConfirmarImpressao = Config.ConfirmarImpressao;
 					ucImpressao.ConfirmarLiberacao = Config.ConfirmarLiberacao;
 
@@ -99,9 +99,9 @@ namespace KDS {
 							if (Config.ChecarConfiguracao(true, true, true, true, true, out msg)) {
 								this.ucGeral.Manutencao = Config.Manutencao;
 								this.ucGeral.Linhas = Config.Linha;
-								this.ucGeral.Decimais = Config.CasaDecimal.ToString();
-								this.ucGeral.Intervalo = Config.CicloAtualizacao.ToString();
-								this.ucGeral.Alerta = Config.LimiteAtraso.ToString();
+								this.ucGeral.Decimais = Config.CasaDecimal;
+								this.ucGeral.Intervalo = Config.CicloAtualizacao;
+								this.ucGeral.Alerta = Config.LimiteAtraso;
 								this.ucGeral.AgruparItens = Config.AgrupaItens;
 								this.ucGeral.ExibirObsResumo = Config.ExibirObsResumo;
 								this.ucGeral.ExibirVendedor = Config.ExibirVendedor;
@@ -115,7 +115,7 @@ namespace KDS {
 								ucImpressao.Porta = Config.PortaImpressao;
 								ucImpressao.Interpretador = Config.Interpretador;
 								ucImpressao.Estilo = Config.EstiloImpressao;
-								ucImpressao.LinhasAvanco = Config.LinhasAvanco.ToString();
+								ucImpressao.LinhasAvanco = Config.LinhasAvanco;
 								ucImpressao.ConfirmarImpressao = Config.ConfirmarImpressao;
 								ucImpressao.ConfirmarLiberacao = Config.ConfirmarLiberacao;
 							}
@@ -138,7 +138,6 @@ namespace KDS {
 			try {
 				Cursor.Current = Cursors.WaitCursor;
 				string msg;
-				Util util = new Util();
 
 				// A non-empty msg from this first call stops the save before validation. Its bool
 				// result is ignored.

@@ -18,7 +18,7 @@ namespace KDS
         /// </summary>
         double tamanho = 0;
         string idMonitor = Config.MonitorID;
-        string CasaDecimal = Config.CasaDecimal.ToString();
+        string CasaDecimal = Config.CasaDecimal;
         string direcaoQtde = "ASC";
         string direcaoDesc = "ASC";
 
@@ -131,8 +131,8 @@ namespace KDS
 
                 this.tmrCicloAtualizacao.Interval = this.atualizacao;
 
-                this.idMonitor = Classes.Config.MonitorID.ToString();
-                this.CasaDecimal = Classes.Config.CasaDecimal.ToString();
+                this.idMonitor = Classes.Config.MonitorID;
+                this.CasaDecimal = Classes.Config.CasaDecimal;
 
                 // The display always starts in open-orders mode.
                 Classes.Variaveis.liberados = false;
@@ -145,7 +145,7 @@ namespace KDS
                 if (util.SincronizarDataHora())                
                 {
                     espere.setarAviso("Executando manutenção no banco de dados...\n Por favor, aguarde.");
-                    bool util2 = Manutencao.moveRegistros(out msg);
+                    Manutencao.moveRegistros(out msg);
                     espere.Close();
                 }
                 CargaInicial(false);
@@ -251,8 +251,8 @@ namespace KDS
                 // afterwards so that later closes do not reload again.
                 if (Classes.Variaveis.recarregar)
                 {
-                    this.idMonitor = Classes.Config.MonitorID.ToString();
-                    this.CasaDecimal = Config.CasaDecimal.ToString();
+                    this.idMonitor = Classes.Config.MonitorID;
+                    this.CasaDecimal = Config.CasaDecimal;
                     CargaInicial(false);
                     Classes.Variaveis.recarregar = false;
                 }
@@ -869,7 +869,7 @@ namespace KDS
             Variaveis.dtMovto = null;
             
             lblMonitor.Font = new Font(Variaveis.nomeFonte, Variaveis.tamFonte);
-            lblMonitor.Text = lblMonitor.Text = "Monitor: " + idMonitor;
+            lblMonitor.Text = "Monitor: " + idMonitor;
             try
             {
                 string dtMovto = Convert.ToDateTime(Variaveis.dtMovto).ToString("dd/MM");

@@ -147,7 +147,6 @@ namespace KDS.Classes
             try
             {
                 DateTime dataHoraLocal = DateTime.Now;
-                SqlConnection conn = new SqlConnection(Database.strConnection);
 
                 DateTime dataHoraServidor = GetDateTimeServer();
                 dataHoraServidor = dataHoraServidor.AddSeconds(1);
