@@ -136,8 +136,8 @@ namespace KDS
                         // Enum.Parse is case-sensitive here and also accepts a numeric string; "1"
                         // selects the member whose value is 1. An unknown name throws and the
                         // catch clears the selection.
-                        LayoutImpressao.Layout.EstiloLayoutImpressao test = (LayoutImpressao.Layout.EstiloLayoutImpressao)Enum.Parse(typeof(LayoutImpressao.Layout.EstiloLayoutImpressao), value);
-                        cmbEstilo.SelectedItem = test.ToString();
+                        LayoutImpressao.Layout.EstiloLayoutImpressao estilo = (LayoutImpressao.Layout.EstiloLayoutImpressao)Enum.Parse(typeof(LayoutImpressao.Layout.EstiloLayoutImpressao), value);
+                        cmbEstilo.SelectedItem = estilo.ToString();
                     }
                     else
                         cmbEstilo.SelectedIndex = -1;
@@ -205,12 +205,12 @@ namespace KDS
 
             List<string> lstNomes = new List<string>();
 
-            foreach (string dua in lstEstilos)
+            foreach (string estilo in lstEstilos)
             {
                 // The NULL member is never listed, so it cannot be selected.
-                if (dua != "NULL")
+                if (estilo != "NULL")
                 {                    
-                        lstNomes.Add(dua);
+                        lstNomes.Add(estilo);
                 }
             }
 

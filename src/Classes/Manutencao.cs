@@ -344,22 +344,22 @@ namespace KDS.Classes
             {
                 // The GUID suffix keeps variable names distinct, because all statements run in one
                 // batch and T-SQL rejects declaring the same variable twice in a batch.
-                string strPart1 = tabelaDestino + Guid.NewGuid().ToString().Replace("-", "");
-                string strPart2 = tabelaOrigem + Guid.NewGuid().ToString().Replace("-", "");
-                string sql = @"Declare @colunas" + strPart1 + @" varchar(max) =  replace(substring((" +
+                string sufixoDestino = tabelaDestino + Guid.NewGuid().ToString().Replace("-", "");
+                string sufixoOrigem = tabelaOrigem + Guid.NewGuid().ToString().Replace("-", "");
+                string sql = @"Declare @colunas" + sufixoDestino + @" varchar(max) =  replace(substring((" +
                              @"  SELECT column_name + ', '" +
                              @"  FROM INFORMATION_SCHEMA.COLUMNS" +
                              @"  WHERE TABLE_NAME = N'" + tabelaDestino + @"' For XML PATH('')), 0, 1000), 'data_hora, ', '') +'data_hora'" +
-                             @"  Declare @colunas" + strPart2 + @" varchar(max) = replace(@colunas" + strPart1 + @", ', data_hora', '')" +
-                             @"  Declare @sql" + strPart1 + @" varchar(max) = ";
+                             @"  Declare @colunas" + sufixoOrigem + @" varchar(max) = replace(@colunas" + sufixoDestino + @", ', data_hora', '')" +
+                             @"  Declare @sql" + sufixoDestino + @" varchar(max) = ";
 
                 // Quotes are doubled because colunaId and subSelect sit inside the string literal
                 // passed to execute. For example, 'C' becomes ''C''.
                 colunaId = colunaId.Replace("'", "''");
                 subSelect = subSelect.Replace("'", "''");
 
-                sql = sql + @" 'insert into " + tabelaDestino + @" (' + @colunas" + strPart1 + @" + ') select ' + @colunas" + strPart2 + @" + ', getdate() from " + tabelaOrigem + @" where " + colunaId + @" in 
-    (" + subSelect + @")' execute(@sql" + strPart1 + @")";
+                sql = sql + @" 'insert into " + tabelaDestino + @" (' + @colunas" + sufixoDestino + @" + ') select ' + @colunas" + sufixoOrigem + @" + ', getdate() from " + tabelaOrigem + @" where " + colunaId + @" in 
+    (" + subSelect + @")' execute(@sql" + sufixoDestino + @")";
 
                 StringBuilder sbSql = new StringBuilder();
                 sbSql.AppendLine("-- Insert na tabela " + tabelaDestino);
