@@ -123,7 +123,7 @@ namespace KDS
             get
             {
                 if ((cmbEstilo.SelectedItem != null) && (!string.IsNullOrEmpty(cmbEstilo.SelectedItem.ToString())))
-                    return ((LayoutImpressao.Layout.EstiloLayoutImpressao)Enum.Parse(typeof(LayoutImpressao.Layout.EstiloLayoutImpressao), cmbEstilo.SelectedItem.ToString())).ToString();
+                    return Enum.Parse(typeof(LayoutImpressao.Layout.EstiloLayoutImpressao), cmbEstilo.SelectedItem.ToString()).ToString();
                 else
                     return string.Empty;
             }
