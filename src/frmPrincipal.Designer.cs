@@ -30,7 +30,7 @@ namespace KDS
             this.btnFechar = new System.Windows.Forms.Button();
             this.lblTxtResumo = new System.Windows.Forms.Label();
             this.pnlResumo = new System.Windows.Forms.Panel();
-            this.tbltemPedido = new System.Windows.Forms.TableLayoutPanel();
+            this.tblItemPedido = new System.Windows.Forms.TableLayoutPanel();
             this.btnAtualizar = new System.Windows.Forms.Button();
             this.btnConfiguracao = new System.Windows.Forms.Button();
             this.btnLiberado = new System.Windows.Forms.Button();
@@ -206,7 +206,7 @@ namespace KDS
             this.lblTxtResumo.TabIndex = 10;
             this.lblTxtResumo.Text = "Resumo dos Pedidos";
             this.lblTxtResumo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.lblTxtResumo.Click += new System.EventHandler(this.tbltemPedido_Click);
+            this.lblTxtResumo.Click += new System.EventHandler(this.tblItemPedido_Click);
             // 
             // pnlResumo
             // 
@@ -215,7 +215,7 @@ namespace KDS
             | System.Windows.Forms.AnchorStyles.Right)));
             this.pnlResumo.AutoScroll = true;
             this.pnlResumo.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(79)))), ((int)(((byte)(115)))));
-            this.pnlResumo.Controls.Add(this.tbltemPedido);
+            this.pnlResumo.Controls.Add(this.tblItemPedido);
             this.pnlResumo.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pnlResumo.Location = new System.Drawing.Point(1, 130);
             this.pnlResumo.Margin = new System.Windows.Forms.Padding(0);
@@ -224,34 +224,34 @@ namespace KDS
             this.pnlResumo.Size = new System.Drawing.Size(319, 385);
             this.pnlResumo.TabIndex = 7;
             this.pnlResumo.TabStop = true;
-            this.pnlResumo.Click += new System.EventHandler(this.tbltemPedido_Click);
+            this.pnlResumo.Click += new System.EventHandler(this.tblItemPedido_Click);
             this.pnlResumo.Enter += new System.EventHandler(this.pnlResumo_MouseEnter);
             this.pnlResumo.Leave += new System.EventHandler(this.pnlResumo_MouseLeave);
             this.pnlResumo.MouseEnter += new System.EventHandler(this.pnlResumo_MouseEnter);
             this.pnlResumo.MouseLeave += new System.EventHandler(this.pnlResumo_MouseLeave);
             // 
-            // tbltemPedido
+            // tblItemPedido
             // 
-            this.tbltemPedido.AutoSize = true;
-            this.tbltemPedido.BackColor = System.Drawing.SystemColors.Control;
-            this.tbltemPedido.ColumnCount = 2;
-            this.tbltemPedido.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 35F));
-            this.tbltemPedido.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 65F));
-            this.tbltemPedido.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tbltemPedido.Location = new System.Drawing.Point(5, 5);
-            this.tbltemPedido.Margin = new System.Windows.Forms.Padding(0);
-            this.tbltemPedido.Name = "tbltemPedido";
-            this.tbltemPedido.RowCount = 1;
-            this.tbltemPedido.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
-            this.tbltemPedido.Size = new System.Drawing.Size(309, 32);
-            this.tbltemPedido.TabIndex = 7;
-            this.tbltemPedido.TabStop = true;
-            this.tbltemPedido.Click += new System.EventHandler(this.tbltemPedido_Click);
-            this.tbltemPedido.Enter += new System.EventHandler(this.pnlResumo_MouseEnter);
-            this.tbltemPedido.Leave += new System.EventHandler(this.pnlResumo_MouseLeave);
-            this.tbltemPedido.MouseEnter += new System.EventHandler(this.pnlResumo_MouseEnter);
-            this.tbltemPedido.MouseLeave += new System.EventHandler(this.pnlResumo_MouseLeave);
-            this.tbltemPedido.MouseHover += new System.EventHandler(this.tbltemPedido_MouseHover);
+            this.tblItemPedido.AutoSize = true;
+            this.tblItemPedido.BackColor = System.Drawing.SystemColors.Control;
+            this.tblItemPedido.ColumnCount = 2;
+            this.tblItemPedido.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 35F));
+            this.tblItemPedido.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 65F));
+            this.tblItemPedido.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tblItemPedido.Location = new System.Drawing.Point(5, 5);
+            this.tblItemPedido.Margin = new System.Windows.Forms.Padding(0);
+            this.tblItemPedido.Name = "tblItemPedido";
+            this.tblItemPedido.RowCount = 1;
+            this.tblItemPedido.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 32F));
+            this.tblItemPedido.Size = new System.Drawing.Size(309, 32);
+            this.tblItemPedido.TabIndex = 7;
+            this.tblItemPedido.TabStop = true;
+            this.tblItemPedido.Click += new System.EventHandler(this.tblItemPedido_Click);
+            this.tblItemPedido.Enter += new System.EventHandler(this.pnlResumo_MouseEnter);
+            this.tblItemPedido.Leave += new System.EventHandler(this.pnlResumo_MouseLeave);
+            this.tblItemPedido.MouseEnter += new System.EventHandler(this.pnlResumo_MouseEnter);
+            this.tblItemPedido.MouseLeave += new System.EventHandler(this.pnlResumo_MouseLeave);
+            this.tblItemPedido.MouseHover += new System.EventHandler(this.tblItemPedido_MouseHover);
             // 
             // btnAtualizar
             // 
@@ -567,7 +567,7 @@ namespace KDS
         private System.Windows.Forms.Button btnAberto;
         private System.Windows.Forms.Panel panelInfo;
         private System.Windows.Forms.Panel pnlResumo;
-        private System.Windows.Forms.TableLayoutPanel tbltemPedido;
+        private System.Windows.Forms.TableLayoutPanel tblItemPedido;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanelSuperior;
         private System.Windows.Forms.Button btnFechar;
         private System.Windows.Forms.Panel pnlNavegador;

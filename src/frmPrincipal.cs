@@ -281,7 +281,7 @@ namespace KDS
             }
         }
 
-        private void tbltemPedido_MouseHover(object sender, EventArgs e)
+        private void tblItemPedido_MouseHover(object sender, EventArgs e)
         {
             pnlResumo.Focus();
         }
@@ -331,7 +331,7 @@ namespace KDS
             }
         }
 
-        private void tbltemPedido_Click(object sender, EventArgs e)
+        private void tblItemPedido_Click(object sender, EventArgs e)
         {
             frmDetalhes formDetalhes = new frmDetalhes();
             formDetalhes.painel = "R";
@@ -753,22 +753,22 @@ namespace KDS
                     lblsort.ForeColor = lblsortqtde.ForeColor = Cores.AbertoDark;
                 }
 
-                this.tbltemPedido.RowStyles.Clear();
-                this.tbltemPedido.ColumnStyles.Clear();
-                foreach (Control antigo in this.tbltemPedido.Controls.Cast<Control>().ToArray())
+                this.tblItemPedido.RowStyles.Clear();
+                this.tblItemPedido.ColumnStyles.Clear();
+                foreach (Control antigo in this.tblItemPedido.Controls.Cast<Control>().ToArray())
                     antigo.Dispose();
-                this.tbltemPedido.Controls.Clear();
-                this.tbltemPedido.Font = new Font(Variaveis.nomeFonte, Variaveis.tamFonte);
+                this.tblItemPedido.Controls.Clear();
+                this.tblItemPedido.Font = new Font(Variaveis.nomeFonte, Variaveis.tamFonte);
                 // The table is hidden while it is rebuilt. It is shown again only inside the loop,
                 // so with no summary rows it stays hidden, header included.
-                this.tbltemPedido.Visible = false;
+                this.tblItemPedido.Visible = false;
 
-                this.tbltemPedido.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-                this.tbltemPedido.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-                this.tbltemPedido.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-                this.tbltemPedido.Controls.Add(lblsortqtde, 0, 0);
-                this.tbltemPedido.Controls.Add(lblsort, 1, 0);
-                this.tbltemPedido.Height = this.tbltemPedido.Height;
+                this.tblItemPedido.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+                this.tblItemPedido.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+                this.tblItemPedido.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+                this.tblItemPedido.Controls.Add(lblsortqtde, 0, 0);
+                this.tblItemPedido.Controls.Add(lblsort, 1, 0);
+                this.tblItemPedido.Height = this.tblItemPedido.Height;
 
                 int i = 1;
                 int j = 1;
@@ -791,7 +791,7 @@ namespace KDS
                         label.TextAlign = ContentAlignment.MiddleLeft;
                         label.Text = dtbResumo.Rows[k]["descricao"].ToString();
                         label2.Text = frmDetalhes.TextoQuantidade(dtbResumo.Rows[k]["quantidade"], CasaDecimal, dtbResumo.Rows[k]["unidade"]);
-                        label.Click += new EventHandler(tbltemPedido_Click);
+                        label.Click += new EventHandler(tblItemPedido_Click);
                         label.Dock = label2.Dock = label3.Dock = DockStyle.Fill;
                         label.Margin = label2.Margin = label3.Margin = new Padding(0, 0, 0, 0);
                         label.Padding = label2.Padding = label3.Padding = new Padding(3, 3, 3, 3);
@@ -813,12 +813,12 @@ namespace KDS
 
                         string txtObs = dtbResumo.Rows[k]["obs"].ToString();
 
-                        tbltemPedido.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-                        tbltemPedido.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-                        tbltemPedido.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+                        tblItemPedido.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+                        tblItemPedido.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+                        tblItemPedido.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
 
-                        tbltemPedido.Controls.Add(label2, 0, j);
-                        tbltemPedido.Controls.Add(label, 1, j++);
+                        tblItemPedido.Controls.Add(label2, 0, j);
+                        tblItemPedido.Controls.Add(label, 1, j++);
 
                         // An observation goes on its own row, spanning both columns under the
                         // description.
@@ -832,19 +832,19 @@ namespace KDS
                             label3.MaximumSize = new Size(label.Width + 12, 0);
                             label3.TextAlign = ContentAlignment.MiddleLeft;
                             label3.Text = "Obs: " + txtObs;
-                            label3.Click += new EventHandler(tbltemPedido_Click);
-                            tbltemPedido.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-                            tbltemPedido.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-                            tbltemPedido.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-                            tbltemPedido.SetColumnSpan(label3, 2);
-                            tbltemPedido.Controls.Add(label3, 0, j++);
+                            label3.Click += new EventHandler(tblItemPedido_Click);
+                            tblItemPedido.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+                            tblItemPedido.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+                            tblItemPedido.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+                            tblItemPedido.SetColumnSpan(label3, 2);
+                            tblItemPedido.Controls.Add(label3, 0, j++);
                             label3.Dock = DockStyle.Fill;
                         }
 
                         i = i * -1;
                     }
-                    this.tbltemPedido.RowCount = j;
-                    this.tbltemPedido.Visible = true;
+                    this.tblItemPedido.RowCount = j;
+                    this.tblItemPedido.Visible = true;
                 }
             }
             catch (Exception erro)

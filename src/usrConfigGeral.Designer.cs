@@ -38,9 +38,9 @@ namespace KDS
             this.txtAlerta = new System.Windows.Forms.TextBox();
             this.lblTempo = new System.Windows.Forms.Label();
             this.txtIntervalo = new System.Windows.Forms.TextBox();
-            this.lblntervalo = new System.Windows.Forms.Label();
+            this.lblIntervalo = new System.Windows.Forms.Label();
             this.txtLinha = new System.Windows.Forms.TextBox();
-            this.lblTipo = new System.Windows.Forms.Label();
+            this.lblLinha = new System.Windows.Forms.Label();
             this.tableChecks = new System.Windows.Forms.TableLayoutPanel();
             this.chkExibirVendedor = new System.Windows.Forms.CheckBox();
             this.chkExibirObsResumo = new System.Windows.Forms.CheckBox();
@@ -67,9 +67,9 @@ namespace KDS
             this.tableConfigGeral.Controls.Add(this.txtAlerta, 2, 4);
             this.tableConfigGeral.Controls.Add(this.lblTempo, 2, 3);
             this.tableConfigGeral.Controls.Add(this.txtIntervalo, 0, 4);
-            this.tableConfigGeral.Controls.Add(this.lblntervalo, 0, 3);
+            this.tableConfigGeral.Controls.Add(this.lblIntervalo, 0, 3);
             this.tableConfigGeral.Controls.Add(this.txtLinha, 2, 1);
-            this.tableConfigGeral.Controls.Add(this.lblTipo, 2, 0);
+            this.tableConfigGeral.Controls.Add(this.lblLinha, 2, 0);
             this.tableConfigGeral.Controls.Add(this.tableChecks, 0, 13);
             this.tableConfigGeral.Controls.Add(this.chkFracionarPedidos, 0, 16);
             this.tableConfigGeral.Controls.Add(this.lblMonitorID, 0, 9);
@@ -207,18 +207,18 @@ namespace KDS
             this.txtIntervalo.TabIndex = 12;
             this.txtIntervalo.Validated += new System.EventHandler(this.txtIntervalo_Validated);
             // 
-            // lblntervalo
+            // lblIntervalo
             // 
-            this.lblntervalo.AutoSize = true;
-            this.lblntervalo.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.lblntervalo.Font = new System.Drawing.Font("Segoe UI Semilight", 13F);
-            this.lblntervalo.ForeColor = System.Drawing.Color.White;
-            this.lblntervalo.Location = new System.Drawing.Point(0, 72);
-            this.lblntervalo.Margin = new System.Windows.Forms.Padding(0, 0, 3, 0);
-            this.lblntervalo.Name = "lblntervalo";
-            this.lblntervalo.Size = new System.Drawing.Size(917, 25);
-            this.lblntervalo.TabIndex = 11;
-            this.lblntervalo.Text = "Atualização em segundos";
+            this.lblIntervalo.AutoSize = true;
+            this.lblIntervalo.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.lblIntervalo.Font = new System.Drawing.Font("Segoe UI Semilight", 13F);
+            this.lblIntervalo.ForeColor = System.Drawing.Color.White;
+            this.lblIntervalo.Location = new System.Drawing.Point(0, 72);
+            this.lblIntervalo.Margin = new System.Windows.Forms.Padding(0, 0, 3, 0);
+            this.lblIntervalo.Name = "lblIntervalo";
+            this.lblIntervalo.Size = new System.Drawing.Size(917, 25);
+            this.lblIntervalo.TabIndex = 11;
+            this.lblIntervalo.Text = "Atualização em segundos";
             // 
             // txtLinha
             // 
@@ -231,18 +231,18 @@ namespace KDS
             this.txtLinha.Size = new System.Drawing.Size(914, 22);
             this.txtLinha.TabIndex = 9;
             // 
-            // lblTipo
+            // lblLinha
             // 
-            this.lblTipo.AutoSize = true;
-            this.lblTipo.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.lblTipo.Font = new System.Drawing.Font("Segoe UI Semilight", 13F);
-            this.lblTipo.ForeColor = System.Drawing.Color.White;
-            this.lblTipo.Location = new System.Drawing.Point(930, 5);
-            this.lblTipo.Margin = new System.Windows.Forms.Padding(0, 0, 3, 0);
-            this.lblTipo.Name = "lblTipo";
-            this.lblTipo.Size = new System.Drawing.Size(917, 25);
-            this.lblTipo.TabIndex = 10;
-            this.lblTipo.Text = "Linhas por tela";
+            this.lblLinha.AutoSize = true;
+            this.lblLinha.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.lblLinha.Font = new System.Drawing.Font("Segoe UI Semilight", 13F);
+            this.lblLinha.ForeColor = System.Drawing.Color.White;
+            this.lblLinha.Location = new System.Drawing.Point(930, 5);
+            this.lblLinha.Margin = new System.Windows.Forms.Padding(0, 0, 3, 0);
+            this.lblLinha.Name = "lblLinha";
+            this.lblLinha.Size = new System.Drawing.Size(917, 25);
+            this.lblLinha.TabIndex = 10;
+            this.lblLinha.Text = "Linhas por tela";
             // 
             // tableChecks
             // 
@@ -366,9 +366,9 @@ namespace KDS
 
         private System.Windows.Forms.TableLayoutPanel tableConfigGeral;
         private System.Windows.Forms.TextBox txtLinha;
-        private System.Windows.Forms.Label lblTipo;
+        private System.Windows.Forms.Label lblLinha;
         private System.Windows.Forms.TextBox txtIntervalo;
-        private System.Windows.Forms.Label lblntervalo;
+        private System.Windows.Forms.Label lblIntervalo;
         private System.Windows.Forms.TextBox txtAlerta;
         private System.Windows.Forms.Label lblTempo;
         private System.Windows.Forms.TextBox txtDecimal;

@@ -267,13 +267,13 @@ namespace KDS.Tests
 
         private List<string> Descricoes()
         {
-            return principal.Controls.Find("tbltemPedido", true).Single().Controls.Cast<Control>()
+            return principal.Controls.Find("tblItemPedido", true).Single().Controls.Cast<Control>()
                             .Where(c => c.Name.StartsWith("lblDesc")).Select(c => c.Text).ToList();
         }
 
         private List<string> Quantidades()
         {
-            TableLayoutPanel resumo = (TableLayoutPanel)principal.Controls.Find("tbltemPedido", true).Single();
+            TableLayoutPanel resumo = (TableLayoutPanel)principal.Controls.Find("tblItemPedido", true).Single();
             return resumo.Controls.Cast<Control>().Where(c => c.Name.StartsWith("lblDesc"))
                          .Select(c => resumo.GetControlFromPosition(0, resumo.GetRow(c)).Text).ToList();
         }
