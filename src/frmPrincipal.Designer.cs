@@ -513,7 +513,7 @@ namespace KDS
             // tmrDataHora
             // 
             this.tmrDataHora.Interval = 500;
-            this.tmrDataHora.Tick += new System.EventHandler(this.tmDataHora_Tick);
+            this.tmrDataHora.Tick += new System.EventHandler(this.tmrDataHora_Tick);
             // 
             // frmPrincipal
             // 

@@ -882,7 +882,7 @@ namespace KDS
             lblTxtResumo.Font = new Font(Variaveis.nomeFonte, Variaveis.tamFonte);
         }
 
-        private void tmDataHora_Tick(object sender, EventArgs e)
+        private void tmrDataHora_Tick(object sender, EventArgs e)
         {
             // The clock timer is stopped while the labels update, so ticks cannot overlap.
             tmrDataHora.Enabled = false;
